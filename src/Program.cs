@@ -1,0 +1,62 @@
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Configuration;
+using System.Reflection;
+using System.ServiceModel;
+using MOM.External.API.Objects;
+using MOM.External.API.Services;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+var app = WebApplication.CreateBuilder(args).Build();
+var store = new Store(app.Configuration.GetConnectionString("Store") ?? "Data Source=store.db");
+var partners = new Partners(app.Configuration.GetSection("Partners").Get<Partner[]>() ?? []);
+
+object[] services = [new ContractorsService(store, partners)];
+var contracts = services
+    .SelectMany(s => s.GetType().GetInterfaces().Select(c => (Contract: c, Service: s)))
+    .Where(c => c.Contract.GetCustomAttribute<ServiceContractAttribute>() != null)
+    .ToDictionary(c => c.Contract.GetCustomAttribute<ServiceContractAttribute>().Name);
+
+// POST /{Name}/{Operation}: the body holds the parameters by name, the answer is the return value.
+app.MapPost("/{name}/{operation}", async (string name, string operation, HttpRequest request) =>
+{
+    var method = contracts.TryGetValue(name, out var contract) ? contract.Contract.GetMethod(operation) : null;
+    if (method?.GetCustomAttribute<OperationContractAttribute>() == null)
+        return Results.NotFound();
+    object[] arguments;
+    try
+    {
+        var body = await new StreamReader(request.Body).ReadToEndAsync();
+        var values = string.IsNullOrWhiteSpace(body) ? [] : JObject.Parse(body);
+        arguments = method.GetParameters().Select(p =>
+            values.GetValue(p.Name, StringComparison.OrdinalIgnoreCase) is JToken value ? value.ToObject(p.ParameterType)
+            : p.HasDefaultValue ? p.DefaultValue
+            : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray();
+    }
+    catch (Exception e)
+    {
+        return Results.BadRequest(e.Message);
+    }
+    try
+    {
+        var result = method.Invoke(contract.Service, BindingFlags.DoNotWrapExceptions, null, arguments, null);
+        return Results.Content(JsonConvert.SerializeObject(result), "application/json");
+    }
+    catch (AccessDeniedException)
+    {
+        return Results.StatusCode(StatusCodes.Status403Forbidden);
+    }
+    catch (LockException)
+    {
+        return Results.StatusCode(StatusCodes.Status423Locked);
+    }
+    catch (LogicException e)
+    {
+        return Results.Content(JsonConvert.SerializeObject(new { e.ErrorCode, e.Message, e.MoreData }), "application/json", null, StatusCodes.Status400BadRequest);
+    }
+});
+
+app.Run();
+
+public partial class Program;
