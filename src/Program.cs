@@ -12,7 +12,7 @@ var app = WebApplication.CreateBuilder(args).Build();
 var store = new Store(app.Configuration.GetConnectionString("Store") ?? "Data Source=store.db");
 var partners = new Partners(app.Configuration.GetSection("Partners").Get<Partner[]>() ?? []);
 
-object[] services = [new ContractorsService(store, partners)];
+object[] services = [new ContractorsService(store, partners), new ArticlesService(store, partners), new GroupsService(store, partners)];
 var contracts = services
     .SelectMany(s => s.GetType().GetInterfaces().Select(c => (Contract: c, Service: s)))
     .Where(c => c.Contract.GetCustomAttribute<ServiceContractAttribute>() != null)

@@ -102,7 +102,7 @@ public class Store
         string select = $"SELECT PridelioId, Deleted, Body FROM Items WHERE Kind = @p{args.Length} AND Owner = @p{args.Length + 1} AND ";
         if (guid != Guid.Empty)
             Query(select + $"PridelioId = @p{args.Length + 2}", read, [.. args, typeof(T).Name, owner, guid.ToString()]);
-        if (found.Item1 == null && (match != null || id != null))
+        if (found.Item1 == null && (match != null || !string.IsNullOrEmpty(id)))
             Query(select + (match ?? $"Deleted = 0 AND Id = @p{args.Length + 2}"), read, [.. args, typeof(T).Name, owner, id]);
         return found;
     }
