@@ -1,4 +1,5 @@
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using System.Reflection;
@@ -12,7 +13,11 @@ var app = WebApplication.CreateBuilder(args).Build();
 var store = new Store(app.Configuration.GetConnectionString("Store") ?? "Data Source=store.db");
 var partners = new Partners(app.Configuration.GetSection("Partners").Get<Partner[]>() ?? []);
 
-object[] services = [new ContractorsService(store, partners), new ArticlesService(store, partners), new GroupsService(store, partners)];
+if (app.Configuration["Warehouse:DataFile"] is string dataFile)
+    MOM.External.API.Stubs.Warehouse.Sync(store, Path.Combine(app.Environment.ContentRootPath, dataFile));
+
+object[] services = [new ContractorsService(store, partners), new ArticlesService(store, partners), new GroupsService(store, partners),
+    new StockService(store, partners), new DocumentsService(store, partners)];
 var contracts = services
     .SelectMany(s => s.GetType().GetInterfaces().Select(c => (Contract: c, Service: s)))
     .Where(c => c.Contract.GetCustomAttribute<ServiceContractAttribute>() != null)

@@ -73,17 +73,20 @@ public class Store
         id ??= typeof(T).GetProperty("Id")?.GetValue(obj) as string;
         var (stored, deleted, _) = Match(owner, obj, id, match, args);
         var guid = stored ?? Guid.NewGuid();
-        typeof(T).GetProperty("PridelioId").SetValue(obj, guid);
+        typeof(T).GetProperty("PridelioId")?.SetValue(obj, guid);
         typeof(T).GetProperty("Deleted")?.SetValue(obj, deleted);
         var now = DateTime.Now;
         if (stored == null)
-            Execute("INSERT INTO Items(Kind, Owner, Id, PridelioId, Created, Modified, Deleted, Body) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 0, @p6)",
-                typeof(T).Name, owner, id, guid.ToString(), created ?? now, now, JsonConvert.SerializeObject(obj));
+            Insert(owner, id, guid, created ?? now, obj);
         else
             Execute("UPDATE Items SET Id = @p0, Modified = @p1, Body = @p2 WHERE Kind = @p3 AND Owner = @p4 AND PridelioId = @p5",
                 id, now, JsonConvert.SerializeObject(obj), typeof(T).Name, owner, guid.ToString());
         return guid;
     }
+
+    public void Insert<T>(string owner, string id, Guid guid, DateTime created, T obj) =>
+        Execute("INSERT INTO Items(Kind, Owner, Id, PridelioId, Created, Modified, Deleted, Body) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 0, @p6)",
+            typeof(T).Name, owner, id, guid.ToString(), created, DateTime.Now, JsonConvert.SerializeObject(obj));
 
     /// <summary>
     /// The stored object that Save would update with this one, or null.
@@ -96,7 +99,7 @@ public class Store
 
     (Guid? Guid, bool Deleted, string Body) Match<T>(string owner, T obj, string id, string match, object[] args)
     {
-        var guid = typeof(T).GetProperty("PridelioId").GetValue(obj) as Guid? ?? Guid.Empty;
+        var guid = typeof(T).GetProperty("PridelioId")?.GetValue(obj) as Guid? ?? Guid.Empty;
         (Guid?, bool, string) found = (null, false, null);
         void read(SqliteDataReader r) { if (r.Read()) found = (Guid.Parse(r.GetString(0)), r.GetBoolean(1), r.GetString(2)); }
         string select = $"SELECT PridelioId, Deleted, Body FROM Items WHERE Kind = @p{args.Length} AND Owner = @p{args.Length + 1} AND ";
@@ -113,14 +116,15 @@ public class Store
     /// </summary>
     public bool Remove<T>(string owner, string where, params object[] args)
     {
-        var items = List<T>(owner, "Deleted = 0 AND " + where, args);
-        var deletedProperty = typeof(T).GetProperty("Deleted");
+        var items = new List<(long Row, T Body)>();
+        Query($"SELECT rowid, Body FROM Items WHERE Kind = @p{args.Length} AND Owner = @p{args.Length + 1} AND Deleted = 0 AND ({where})",
+            r => { while (r.Read()) items.Add((r.GetInt64(0), JsonConvert.DeserializeObject<T>(r.GetString(1)))); },
+            [.. args, typeof(T).Name, owner]);
         foreach (var item in items)
         {
-            deletedProperty?.SetValue(item, true);
-            Execute("UPDATE Items SET Deleted = 1, Modified = @p0, Body = @p1 WHERE Kind = @p2 AND Owner = @p3 AND PridelioId = @p4",
-                DateTime.Now, JsonConvert.SerializeObject(item), typeof(T).Name, owner, (typeof(T).GetProperty("PridelioId").GetValue(item) as Guid?).ToString());
+            typeof(T).GetProperty("Deleted")?.SetValue(item.Body, true);
+            Execute("UPDATE Items SET Deleted = 1, Modified = @p0, Body = @p1 WHERE rowid = @p2", DateTime.Now, JsonConvert.SerializeObject(item.Body), item.Row);
         }
-        return items.Length > 0;
+        return items.Count > 0;
     }
 }

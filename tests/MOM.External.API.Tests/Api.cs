@@ -16,11 +16,12 @@ public class Api : WebApplicationFactory<Program>
     public static readonly Guid Alpha = Guid.Parse("aaaaaaaa-0000-0000-0000-000000000001");
     public static readonly Guid Beta = Guid.Parse("bbbbbbbb-0000-0000-0000-000000000002");
 
-    protected override void ConfigureWebHost(IWebHostBuilder builder)
-    {
-        builder.UseSetting("ConnectionStrings:Store", $"Data Source={Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")}");
-        builder.ConfigureAppConfiguration(c => c.AddJsonFile(Path.Combine(AppContext.BaseDirectory, "testsettings.json")));
-    }
+    public string StoreFile { get; init; } = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+    public string WarehouseFile { get; init; } = Path.Combine(AppContext.BaseDirectory, "warehouse.json");
+
+    protected override void ConfigureWebHost(IWebHostBuilder builder) => builder.ConfigureAppConfiguration(c => c
+        .AddJsonFile(Path.Combine(AppContext.BaseDirectory, "testsettings.json"))
+        .AddInMemoryCollection(new Dictionary<string, string> { ["ConnectionStrings:Store"] = $"Data Source={StoreFile}", ["Warehouse:DataFile"] = WarehouseFile }));
 
     public async Task<JToken> Call(string contract, string operation, object body, HttpStatusCode status = HttpStatusCode.OK)
     {
