@@ -16,8 +16,9 @@ var partners = new Partners(app.Configuration.GetSection("Partners").Get<Partner
 if (app.Configuration["Warehouse:DataFile"] is string dataFile)
     MOM.External.API.Stubs.Warehouse.Sync(store, Path.Combine(app.Environment.ContentRootPath, dataFile));
 
-object[] services = [new ContractorsService(store, partners), new ArticlesService(store, partners), new GroupsService(store, partners),
-    new StockService(store, partners), new DocumentsService(store, partners)];
+var contractors = new ContractorsService(store, partners);
+object[] services = [contractors, new ArticlesService(store, partners), new GroupsService(store, partners), new StockService(store, partners),
+    new DocumentsService(store, partners), new AdvicesService(store, partners, contractors), new RoutesService(store, partners)];
 var contracts = services
     .SelectMany(s => s.GetType().GetInterfaces().Select(c => (Contract: c, Service: s)))
     .Where(c => c.Contract.GetCustomAttribute<ServiceContractAttribute>() != null)

@@ -17,6 +17,8 @@ public class Warehouse
     public Dictionary<string, StockEntry[]> Stock { get; set; } = [];
     /// <summary>Documents by partner name.</summary>
     public Dictionary<string, DocumentHead[]> Documents { get; set; } = [];
+    /// <summary>The status that the warehouse moved each advice on to, by partner name and advice Id.</summary>
+    public Dictionary<string, Dictionary<string, EOrderStatus>> AdviceStatuses { get; set; } = [];
 
     public static void Sync(Store store, string file)
     {
@@ -43,5 +45,14 @@ public class Warehouse
                     line.PridelioId ??= Guid.NewGuid();
                 store.Insert(partner, document.Id, document.PridelioId.Value, document.DateCreate, document);
             }
+        foreach (var (partner, statuses) in data.AdviceStatuses)
+            foreach (var (id, status) in statuses)
+                if (store.Get<AdviceHead>(partner, id) is AdviceHead advice && advice.Status != status)
+                {
+                    advice.Status = status;
+                    foreach (var line in advice.Lines ?? [])
+                        line.Status = status;
+                    store.Save(partner, advice);
+                }
     }
 }

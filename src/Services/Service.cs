@@ -16,9 +16,9 @@ public class Service<T>(Store store, Partners partners) where T : class
     /// <summary>
     /// Completes what is read before it is handed out.
     /// </summary>
-    protected virtual T[] Read(Guid key, T[] items) => items;
+    protected virtual T[] Read(string owner, T[] items) => items;
 
-    T One(Guid key, T item) => item == null ? null : Read(key, [item])[0];
+    T One(Guid key, T item) => item == null ? null : Read(Owner(key), [item])[0];
 
     public virtual Guid Save(Guid key, T item) => store.Save(Owner(key), item);
 
@@ -30,13 +30,13 @@ public class Service<T>(Store store, Partners partners) where T : class
 
     public virtual bool RemoveById(Guid key, Guid id) => store.Remove<T>(Owner(key), "PridelioId = @p0", id.ToString());
 
-    public virtual T[] GetLastChanged(Guid key, DateTime dateFrom) => Read(key, store.GetLastChanged<T>(Owner(key), dateFrom));
+    public virtual T[] GetLastChanged(Guid key, DateTime dateFrom) => Read(Owner(key), store.GetLastChanged<T>(Owner(key), dateFrom));
 
-    public T[] GetByDateCreatedRange(Guid key, DateTime dateFrom, DateTime dateTo) => Read(key, store.GetByDateCreatedRange<T>(Owner(key), dateFrom, dateTo));
+    public T[] GetByDateCreatedRange(Guid key, DateTime dateFrom, DateTime dateTo) => Read(Owner(key), store.GetByDateCreatedRange<T>(Owner(key), dateFrom, dateTo));
 
-    public T[] GetListForIds(Guid key, string[] ids) => Read(key, store.GetListForIds<T>(Owner(key), ids));
+    public T[] GetListForIds(Guid key, string[] ids) => Read(Owner(key), store.GetListForIds<T>(Owner(key), ids));
 
-    public T[] GetListForEspiroIds(Guid key, Guid[] ids) => Read(key, store.GetListForEspiroIds<T>(Owner(key), ids));
+    public T[] GetListForEspiroIds(Guid key, Guid[] ids) => Read(Owner(key), store.GetListForEspiroIds<T>(Owner(key), ids));
 
     /// <summary>
     /// A required value left empty.
