@@ -18,7 +18,8 @@ if (app.Configuration["Warehouse:DataFile"] is string dataFile)
 
 var contractors = new ContractorsService(store, partners);
 object[] services = [contractors, new ArticlesService(store, partners), new GroupsService(store, partners), new StockService(store, partners),
-    new DocumentsService(store, partners), new AdvicesService(store, partners, contractors), new RoutesService(store, partners)];
+    new DocumentsService(store, partners), new AdvicesService(store, partners, contractors), new RoutesService(store, partners),
+    new AttachmentsService(store, partners)];
 var contracts = services
     .SelectMany(s => s.GetType().GetInterfaces().Select(c => (Contract: c, Service: s)))
     .Where(c => c.Contract.GetCustomAttribute<ServiceContractAttribute>() != null)
