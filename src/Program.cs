@@ -12,6 +12,8 @@ using Newtonsoft.Json.Linq;
 var app = WebApplication.CreateBuilder(args).Build();
 var store = new Store(app.Configuration.GetConnectionString("Store") ?? "Data Source=store.db");
 var partners = new Partners(app.Configuration.GetSection("Partners").Get<Partner[]>() ?? []);
+foreach (var description in app.Configuration.GetSection("Descriptions").GetChildren())
+    MOM.External.API.DescriptionAttribute.UpdateKey(description.Key, description.Value);
 
 if (app.Configuration["Warehouse:DataFile"] is string dataFile)
     MOM.External.API.Stubs.Warehouse.Sync(store, Path.Combine(app.Environment.ContentRootPath, dataFile));
@@ -19,7 +21,7 @@ if (app.Configuration["Warehouse:DataFile"] is string dataFile)
 var contractors = new ContractorsService(store, partners);
 object[] services = [contractors, new ArticlesService(store, partners), new GroupsService(store, partners), new StockService(store, partners),
     new DocumentsService(store, partners), new AdvicesService(store, partners, contractors), new RoutesService(store, partners),
-    new AttachmentsService(store, partners)];
+    new AttachmentsService(store, partners), new ReportsService(store, partners, app.Configuration.GetSection("Reports").Get<Dictionary<string, string>>() ?? [])];
 var contracts = services
     .SelectMany(s => s.GetType().GetInterfaces().Select(c => (Contract: c, Service: s)))
     .Where(c => c.Contract.GetCustomAttribute<ServiceContractAttribute>() != null)
@@ -63,6 +65,10 @@ app.MapPost("/{name}/{operation}", async (string name, string operation, HttpReq
         return Results.Content(JsonConvert.SerializeObject(new { e.ErrorCode, e.Message, e.MoreData }), "application/json", null, StatusCodes.Status400BadRequest);
     }
 });
+
+// GET /{Name}/help: the contract's documentation.
+app.MapGet("/{name}/help", (string name) =>
+    contracts.TryGetValue(name, out var contract) ? Results.Content(JsonConvert.SerializeObject(Help.Describe(contract.Contract)), "application/json") : Results.NotFound());
 
 app.Run();
 

@@ -21,14 +21,20 @@ public class Store
     /// <summary>
     /// Runs SQL with the values bound as @p0, @p1, ... and hands back an open reader to read.
     /// </summary>
-    public void Query(string sql, Action<SqliteDataReader> read, params object[] args)
+    public void Query(string sql, Action<SqliteDataReader> read, params object[] args) =>
+        Run(sql, read, args.Select((value, i) => KeyValuePair.Create("@p" + i, value)));
+
+    /// <summary>
+    /// Runs SQL with the named values bound and hands back an open reader to read.
+    /// </summary>
+    public void Run(string sql, Action<SqliteDataReader> read, IEnumerable<KeyValuePair<string, object>> parameters)
     {
         using var connection = new SqliteConnection(connectionString);
         connection.Open();
         using var command = connection.CreateCommand();
         command.CommandText = sql;
-        for (int i = 0; i < args.Length; i++)
-            command.Parameters.AddWithValue("@p" + i, args[i] ?? DBNull.Value);
+        foreach (var (name, value) in parameters)
+            command.Parameters.AddWithValue(name, value ?? DBNull.Value);
         using var reader = command.ExecuteReader();
         read?.Invoke(reader);
     }
