@@ -10,7 +10,7 @@ namespace MOM.External.API.Services;
 /// </summary>
 public static class Help
 {
-    static string Description(ICustomAttributeProvider member) =>
+    public static string Description(ICustomAttributeProvider member) =>
         member.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false).OfType<System.ComponentModel.DescriptionAttribute>().FirstOrDefault()?.Description;
 
     static string Name(Type type) =>

@@ -1,4 +1,3 @@
-using System.Reflection;
 using MOM.External.API.Objects;
 
 namespace MOM.External.API.Services;
@@ -16,7 +15,11 @@ public class StockService(Store store, Partners partners) : Service<StockEntry>(
 
     public string[] GetWarehouses(Guid key) => partners[key].Warehouses;
 
-    public WarehouseEntry[] GetWarehousesEntries(Guid key) => store.List<WarehouseEntry>("").Where(w => GetWarehouses(key).Contains(w.Code)).ToArray();
+    public WarehouseEntry[] GetWarehousesEntries(Guid key)
+    {
+        var warehouses = GetWarehouses(key);
+        return store.List<WarehouseEntry>("").Where(w => warehouses.Contains(w.Code)).ToArray();
+    }
 
     public StockEntry[] GetFullStock(Guid key) => Labels(key, "Deleted = 0");
 
@@ -30,8 +33,7 @@ public class StockService(Store store, Partners partners) : Service<StockEntry>(
     public Dictionary<string, string> GetStatusDictionary(Guid key)
     {
         _ = partners[key];
-        return Enum.GetValues<EBatchStatus>().ToDictionary(s => ((int)s).ToString(),
-            s => typeof(EBatchStatus).GetField(s.ToString()).GetCustomAttribute<System.ComponentModel.DescriptionAttribute>().Description);
+        return Enum.GetValues<EBatchStatus>().ToDictionary(s => ((int)s).ToString(), s => Help.Description(typeof(EBatchStatus).GetField(s.ToString())));
     }
 
     public override StockEntry[] GetLastChanged(Guid key, DateTime dateFrom) => Labels(key, "Deleted = 0 AND Modified >= @p0", dateFrom);
