@@ -277,6 +277,10 @@ namespace MOM.External.API.Objects
 
                 return null;
             }
+
+            // The data contract serializer needs a setter to read the member back; the value
+            // stays derived from TimeFromDeliveryDone, so what it is given is dropped.
+            private set { }
         }
 
         /// <summary>
@@ -298,6 +302,9 @@ namespace MOM.External.API.Objects
 
                 return null;
             }
+
+            // Derived from TimeToDeliveryDone; the setter is only there for the serializer.
+            private set { }
         }
 
         /// <summary>

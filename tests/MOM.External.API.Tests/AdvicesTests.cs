@@ -1,4 +1,6 @@
 using System.Net;
+using System.Runtime.Serialization;
+using MOM.External.API.Objects;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using static MOM.External.API.Tests.Api;
@@ -37,6 +39,18 @@ public class AdvicesTests(Api api) : IClassFixture<Api>
         Assert.Equal(guid, (Guid)await Call("Save", new { key = Alpha, advice = Advice("N1", "NEW", lines) }));
         Assert.Equal((Guid)line["PridelioId"], (Guid)(await Call("Get", new { key = Alpha, id = "N1" }))["Lines"][0]["PridelioId"]);
         Assert.Equal("NEW/2", (string)(await Call("Get", new { key = Alpha, id = "N2" }))["Name"]);
+    }
+
+    [Fact]
+    public async Task AnAdviceReadBackPassesTheDataContractSerializer()
+    {
+        await Call("Save", new { key = Alpha, advice = new { Id = "T1", AdviceType = "ZS", DocSeries = "S", DocType = "WZ", TimeFromDeliveryDone = "08:30" } });
+        var advice = (await Call("Get", new { key = Alpha, id = "T1" })).ToObject<AdviceHead>();
+        var serializer = new DataContractSerializer(typeof(AdviceHead));
+        using var stream = new MemoryStream();
+        serializer.WriteObject(stream, advice);
+        stream.Position = 0;
+        Assert.Equal(TimeSpan.Parse("08:30"), ((AdviceHead)serializer.ReadObject(stream)).TimeFromDeliveryDoneTimeSpan);
     }
 
     [Fact]
