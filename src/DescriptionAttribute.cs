@@ -25,7 +25,7 @@ namespace MOM.External.API
                 {
                     // If there is no key, the key is not in the table, or its mapped value is
                     // null, the text given to the constructor is returned.
-                    return Key == null || !KeyValuePairs.TryGetValue(Key, out string ds) ? base.Description : ds ?? base.Description;
+                    return Key == null || !KeyValuePairs.TryGetValue(Key, out string text) ? base.Description : text ?? base.Description;
                 }
             }
         }
