@@ -270,9 +270,9 @@ namespace MOM.External.API.Objects
                 if (string.IsNullOrEmpty(TimeFromDeliveryDone)) return null;
 
                 // Uses TimeSpan.TryParse with the current culture, so malformed input yields null.
-                if (TimeSpan.TryParse(TimeFromDeliveryDone, out var temp))
+                if (TimeSpan.TryParse(TimeFromDeliveryDone, out var time))
                 {
-                    return temp;
+                    return time;
                 }
 
                 return null;
@@ -295,9 +295,9 @@ namespace MOM.External.API.Objects
             {
                 if (string.IsNullOrEmpty(TimeToDeliveryDone)) return null;
 
-                if (TimeSpan.TryParse(TimeToDeliveryDone, out var temp))
+                if (TimeSpan.TryParse(TimeToDeliveryDone, out var time))
                 {
-                    return temp;
+                    return time;
                 }
 
                 return null;
