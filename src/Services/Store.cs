@@ -106,12 +106,12 @@ public class Store
     (Guid? Guid, bool Deleted, string Body) Match<T>(string owner, T obj, string id, string match, object[] args)
     {
         var guid = typeof(T).GetProperty("PridelioId")?.GetValue(obj) as Guid? ?? Guid.Empty;
-        (Guid?, bool, string) found = (null, false, null);
+        (Guid? Guid, bool Deleted, string Body) found = (null, false, null);
         void read(SqliteDataReader r) { if (r.Read()) found = (Guid.Parse(r.GetString(0)), r.GetBoolean(1), r.GetString(2)); }
         string select = $"SELECT PridelioId, Deleted, Body FROM Items WHERE Kind = @p{args.Length} AND Owner = @p{args.Length + 1} AND ";
         if (guid != Guid.Empty)
             Query(select + $"PridelioId = @p{args.Length + 2}", read, [.. args, typeof(T).Name, owner, guid.ToString()]);
-        if (found.Item1 == null && (match != null || !string.IsNullOrEmpty(id)))
+        if (found.Guid == null && (match != null || !string.IsNullOrEmpty(id)))
             Query(select + (match ?? $"Deleted = 0 AND Id = @p{args.Length + 2}"), read, [.. args, typeof(T).Name, owner, id]);
         return found;
     }
